@@ -770,7 +770,8 @@ namespace LabelPrinting
             PrintNumber num = new PrintNumber();
 
             // 编号长度
-            numberString = numberString.Substring(0, _settings.CodeLenth2);
+            if (numberString.Length > _settings.CodeLenth2)
+                numberString = numberString.Substring(0, _settings.CodeLenth2);
 
             // 是否有分隔符
             if (!_settings.HasSeparatChar2)
@@ -809,7 +810,8 @@ namespace LabelPrinting
             lines[1] = new PrintNumber();
 
             // 编号长度
-            numberString = numberString.Substring(0, _settings.CodeLenth2);
+            if (numberString.Length > _settings.CodeLenth2)
+                numberString = numberString.Substring(0, _settings.CodeLenth2);
 
             // 是否有分隔符
             if (!_settings.HasSeparatChar2)
@@ -1225,7 +1227,7 @@ namespace LabelPrinting
             // Measures a string of SeparatLength '8' characters in millimetres as the width of one
             // group; each group is drawn that far to the right of the one before.
             sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength, '8');
-            groupNumberWidth1 = g.MeasureString(sampleSeperateString, _settings.PrintFont).Width;
+            groupNumberWidth1 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont).Width;
             blackCharWidth1 = 0;
         }
         // 准备打印时得到颜色组2
@@ -1249,7 +1251,7 @@ namespace LabelPrinting
             g.PageUnit = GraphicsUnit.Millimeter;
             string sampleSeperateString = "";
             sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength2, '8');
-            groupNumberWidth2 = g.MeasureString(sampleSeperateString, _settings.PrintFont2).Width;
+            groupNumberWidth2 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont2).Width;
             blackCharWidth2 = 0;
         }
 

@@ -142,7 +142,7 @@ namespace LabelPrinting
         public void DrawPage(Graphics g,int pageNo)
         {
             PrintPage page = _data.PrintPages[pageNo];
-            if (_settings.PrintType == PrintType.SigleCode || _settings.PrintType == PrintType.DoubleCode || (_settings.PrintType == PrintType.BarCode && _settings.PrintCodeNumber))
+            if (_settings.PrintType == PrintType.SingleCode || _settings.PrintType == PrintType.DoubleCode || (_settings.PrintType == PrintType.BarCode && _settings.PrintCodeNumber))
             {
                 //PrintStrings 
                 for (int i = 0; i < page.PrintNumbers1.Count; i++)
@@ -181,7 +181,7 @@ namespace LabelPrinting
             //如果打印角度为"0",直接打印一行字
             if (printNumber.PrintAngle == 0f)
             {
-                g.DrawString(printNumber.NumberString, printNumber.PrintFont, printNumber.PrintBrush, printNumber.PosPoint);
+                MillimeterText.DrawString(g, printNumber.NumberString, printNumber.PrintFont, printNumber.PrintBrush, printNumber.PosPoint);
             }
                 //否则按打印角度旋转后打印一行字
             else
@@ -195,7 +195,7 @@ namespace LabelPrinting
                 //设置坐标水平偏移量
                 p1.Y = printNumber.PosPoint.Y;
                 p1.X = printNumber.PosPoint.X + printNumber.PosPoint.Y * (float)Math.Sin(printNumber.PrintAngle * Math.PI / 180);
-                g.DrawString(printNumber.NumberString, printNumber.PrintFont, printNumber.PrintBrush, p1);
+                MillimeterText.DrawString(g, printNumber.NumberString, printNumber.PrintFont, printNumber.PrintBrush, p1);
 
                 //用旧的transform恢复当前坐标状态
                 g.Transform = transformOld;
@@ -236,10 +236,10 @@ namespace LabelPrinting
         {
             string str = (_data.BeforePageCount + pageNo + 1).ToString();
             Font f = new Font("Arial", 8);
-            float textWidth = g.MeasureString(str, f).Width;
+            float textWidth = MillimeterText.MeasureString(g, str, f).Width;
             float posX = (_settings.PageWidth - textWidth) / 2;
             float posY = ApplicationInfo.AppSettings.PageNoPos;
-            g.DrawString(str, f, Brushes.Black, posX, posY);
+            MillimeterText.DrawString(g, str, f, Brushes.Black, new PointF(posX, posY));
         }
 
         private void DrawPageFlag(Graphics g)
@@ -249,7 +249,7 @@ namespace LabelPrinting
             string str = ApplicationInfo.AppSettings.Flag;
             float posX = ApplicationInfo.AppSettings.FlagPosX;
             float posY = ApplicationInfo.AppSettings.FlagPosY;
-            g.DrawString(str, f, Brushes.Black, posX, posY);
+            MillimeterText.DrawString(g, str, f, Brushes.Black, new PointF(posX, posY));
         }
 
         private void DrawTestFlagString(Graphics g) 
@@ -275,11 +275,11 @@ namespace LabelPrinting
         {
             string str = "软件未注册";
             Font f = new Font("Aria", 30, FontStyle.Bold);
-            float textWidth = g.MeasureString(str, f).Width;
-            float textHeight = g.MeasureString(str, f).Height;
+            float textWidth = MillimeterText.MeasureString(g, str, f).Width;
+            float textHeight = MillimeterText.MeasureString(g, str, f).Height;
             float posX = (_settings.PageWidth - textWidth) / 2;
             float posY = (_settings.PageHeight - textHeight) / 2;
-            g.DrawString(str, f, Brushes.Red, posX, posY);
+            MillimeterText.DrawString(g, str, f, Brushes.Red, new PointF(posX, posY));
         }
 
     }

@@ -180,7 +180,7 @@ namespace LabelPrinting
         /// 取硬盘的序列号，注册时用户通过序列号产生注册码
         /// </summary>
         /// <returns></returns>
-        private string GetLicenseId()
+        public static string GetLicenseId()
         {
             string str = "";
             using (ManagementClass diskDriver = new ManagementClass("Win32_DiskDrive"))
