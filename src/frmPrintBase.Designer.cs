@@ -28,7 +28,7 @@ namespace LabelPrinting
             this.propertyGrid1.Location = new System.Drawing.Point(0, 0);
             this.propertyGrid1.Name = "propertyGrid1";
             this.propertyGrid1.PropertySort = System.Windows.Forms.PropertySort.Categorized;
-            this.propertyGrid1.Size = new System.Drawing.Size(484, 560);
+            this.propertyGrid1.Size = new System.Drawing.Size(560, 659);
             this.propertyGrid1.TabIndex = 0;
             this.propertyGrid1.ToolbarVisible = false;
             // 
@@ -37,16 +37,16 @@ namespace LabelPrinting
             this.panel1.Controls.Add(this.btnPrint);
             this.panel1.Controls.Add(this.btnClose);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Location = new System.Drawing.Point(0, 560);
+            this.panel1.Location = new System.Drawing.Point(0, 659);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(484, 41);
+            this.panel1.Size = new System.Drawing.Size(560, 41);
             this.panel1.TabIndex = 1;
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(304, 9);
+            this.btnPrint.Location = new System.Drawing.Point(380, 7);
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Size = new System.Drawing.Size(75, 23);
+            this.btnPrint.Size = new System.Drawing.Size(75, 27);
             this.btnPrint.TabIndex = 0;
             this.btnPrint.Text = "打印";
             this.btnPrint.UseVisualStyleBackColor = true;
@@ -55,19 +55,18 @@ namespace LabelPrinting
             // btnClose
             // 
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(397, 9);
+            this.btnClose.Location = new System.Drawing.Point(473, 7);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.Size = new System.Drawing.Size(75, 27);
             this.btnClose.TabIndex = 1;
             this.btnClose.Text = "关闭";
             this.btnClose.UseVisualStyleBackColor = true;
             // 
             // frmPrintBase
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(484, 601);
+            this.ClientSize = new System.Drawing.Size(560, 700);
             this.Controls.Add(this.propertyGrid1);
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
