@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Reflection;
-using System.Windows.Forms.Design;
+using System.Windows.Forms;
 
 namespace LabelPrinting
 {
@@ -36,6 +36,24 @@ namespace LabelPrinting
             return _properties;
         }
 
+        //用选择文件的对话框编辑码文件名(Mono 的 FileNameEditor 没有实现)
+        private class CodeFileEditor : UITypeEditor
+        {
+            public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+            {
+                return UITypeEditorEditStyle.Modal;
+            }
+
+            public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    dialog.FileName = (string)value;
+                    return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : value;
+                }
+            }
+        }
+
         //读写设置对象的一个字段
         private class FieldDescriptor : PropertyDescriptor
         {
@@ -53,7 +71,7 @@ namespace LabelPrinting
             public override object GetEditor(Type editorBaseType)
             {
                 if (_field.Name.StartsWith("FileName") && editorBaseType == typeof(UITypeEditor))
-                    return new FileNameEditor();
+                    return new CodeFileEditor();
                 return base.GetEditor(editorBaseType);
             }
 

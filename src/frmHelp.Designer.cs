@@ -16,18 +16,18 @@ namespace LabelPrinting
         private void InitializeComponent()
         {
             this.txtHelp = new System.Windows.Forms.TextBox();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // txtHelp
             // 
-            this.txtHelp.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtHelp.Location = new System.Drawing.Point(0, 0);
+            this.txtHelp.Location = new System.Drawing.Point(12, 12);
             this.txtHelp.Multiline = true;
             this.txtHelp.Name = "txtHelp";
             this.txtHelp.ReadOnly = true;
             this.txtHelp.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtHelp.Size = new System.Drawing.Size(560, 420);
-            this.txtHelp.TabIndex = 0;
+            this.txtHelp.Size = new System.Drawing.Size(536, 368);
+            this.txtHelp.TabIndex = 1;
             this.txtHelp.Text = "示例防伪打印软件 帮助\r\n\r\n" +
                 "一、码文件\r\n" +
                 "编码保存在码文件(数据库文件)的码表里，码表有两个字段：从 1 开始的整数主键，和编码文本。" +
@@ -44,12 +44,24 @@ namespace LabelPrinting
                 "四、注册\r\n" +
                 "未注册时，每一页都打印“软件未注册”。在“帮助 > 注册”里把机器码交给软件商，换取注册码填入，下次启动时生效。";
             // 
+            // btnClose
+            // 
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(473, 389);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.TabIndex = 0;
+            this.btnClose.Text = "关闭";
+            this.btnClose.UseVisualStyleBackColor = true;
+            // 
             // frmHelp
             // 
+            this.CancelButton = this.btnClose;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(560, 420);
+            this.ClientSize = new System.Drawing.Size(560, 424);
             this.Controls.Add(this.txtHelp);
+            this.Controls.Add(this.btnClose);
             this.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.MinimizeBox = false;
             this.Name = "frmHelp";
@@ -62,5 +74,6 @@ namespace LabelPrinting
         }
 
         private System.Windows.Forms.TextBox txtHelp;
+        private System.Windows.Forms.Button btnClose;
     }
 }

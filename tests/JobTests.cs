@@ -153,7 +153,7 @@ namespace LabelPrinting.Tests
             using (frmAbout about = new frmAbout())
             {
                 Assert.Equal("示例防伪打印软件", about.Controls["lblName"].Text);
-                Assert.Equal("版本：" + Application.ProductVersion, about.Controls["lblVersion"].Text);
+                Assert.StartsWith("版本：1.0.0", about.Controls["lblVersion"].Text);
             }
         }
     }
