@@ -31,7 +31,7 @@ namespace LabelPrinting
             return Convert.ToBase64String(Transform(Encoding.UTF8.GetBytes(encryptString), CreateTransform(key, true)));
         }
 
-        //解密失败(不是用这个密钥加密的Base64文本)时返回原串
+        //解密失败(不是用这个密钥加密的Base64文本)时返回空串
         public static string DecryptDES(string decryptString, string key)
         {
             try
@@ -40,11 +40,11 @@ namespace LabelPrinting
             }
             catch (FormatException)
             {
-                return decryptString;
+                return "";
             }
             catch (CryptographicException)
             {
-                return decryptString;
+                return "";
             }
         }
     }

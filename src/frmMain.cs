@@ -98,6 +98,7 @@ namespace LabelPrinting
 
             string s = "LICENSE_KEY_PLACEHOLDER";
             string str1 = EncryptHelper.DecryptDES(str, s);
+            if (str1.Length < 9) return;
             char[] temps = str1.ToCharArray();
             char temp = temps[2];
             temps[2] = temps[7];

@@ -126,19 +126,26 @@ namespace LabelPrinting.Tests
         }
 
         [Fact]
-        public void RegisterShowsTheMachineIdAndAnUnknownCodeLeavesTheProgramUnregistered()
+        public void RegisterShowsTheMachineIdAndCodesNotMadeWithTheKeyLeaveTheProgramStartingUnregistered()
         {
             using (frmRegister form = new frmRegister())
             {
                 Assert.Equal(frmMain.GetLicenseId(), form.Controls["txtLicenseId"].Text);
             }
 
-            File.WriteAllText(Application.StartupPath + "\\lisence.dat", "REG-CODE-0001\n");
-            using (frmMain form = new frmMain())
+            char[] swapped = frmMain.GetLicenseId().PadRight(9).ToCharArray();
+            char temp = swapped[2]; swapped[2] = swapped[7]; swapped[7] = temp;
+            temp = swapped[8]; swapped[8] = swapped[6]; swapped[6] = temp;
+            foreach (string code in new[] { new string(swapped), "abc" })
             {
-                form.Show();
+                File.WriteAllText(Application.StartupPath + "\\lisence.dat", code + "\n");
+                using (frmMain form = new frmMain())
+                {
+                    form.Show();
+                    Assert.Equal("默认打印机为：LabelPrinter", form.Controls["lblDefaultPrinter"].Text);
+                }
+                Assert.NotEqual(159, frmSingleCodePrint.lisenceFlag + frmDoubleCodePrint.lisenceFlag + frmBarCodePrint.lisenceFlag);
             }
-            Assert.NotEqual(159, frmSingleCodePrint.lisenceFlag + frmDoubleCodePrint.lisenceFlag + frmBarCodePrint.lisenceFlag);
             TestData.Delete("lisence.dat");
             TestData.Delete("application_settings.dat");
         }

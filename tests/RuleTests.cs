@@ -138,12 +138,12 @@ namespace LabelPrinting.Tests
         }
 
         [Fact]
-        public void DesTextDecryptsWithItsKeyAndAnythingElseComesBackAsItWas()
+        public void DesTextDecryptsOnlyWithItsKeyAndAnythingElseComesBackEmpty()
         {
             string code = EncryptHelper.EncryptDES("machine-id", "12345678");
             Assert.Equal("machine-id", EncryptHelper.DecryptDES(code, "12345678"));
-            Assert.NotEqual("machine-id", EncryptHelper.DecryptDES(code, "87654321"));
-            Assert.Equal("REG-CODE-0001", EncryptHelper.DecryptDES("REG-CODE-0001", "12345678"));
+            Assert.DoesNotContain("machine", EncryptHelper.DecryptDES(code, "87654321"));
+            Assert.Equal("", EncryptHelper.DecryptDES("REG-CODE-0001", "12345678"));
         }
     }
 }
