@@ -1219,15 +1219,18 @@ namespace LabelPrinting
                 secondLineColorIndex1++;
 
             // 计算字宽
-            Graphics g = Graphics.FromHwnd(new System.Windows.Forms.Panel().Handle);
-            // The measurement is in millimetres, so the group widths use the same unit as the
-            // layout settings.
-            g.PageUnit = GraphicsUnit.Millimeter;
-            string sampleSeperateString = "";
-            // Measures a string of SeparatLength '8' characters in millimetres as the width of one
-            // group; each group is drawn that far to the right of the one before.
-            sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength, '8');
-            groupNumberWidth1 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont).Width;
+            using (System.Windows.Forms.Panel panel = new System.Windows.Forms.Panel())
+            using (Graphics g = Graphics.FromHwnd(panel.Handle))
+            {
+                // The measurement is in millimetres, so the group widths use the same unit as the
+                // layout settings.
+                g.PageUnit = GraphicsUnit.Millimeter;
+                string sampleSeperateString = "";
+                // Measures a string of SeparatLength '8' characters in millimetres as the width of one
+                // group; each group is drawn that far to the right of the one before.
+                sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength, '8');
+                groupNumberWidth1 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont).Width;
+            }
             blackCharWidth1 = 0;
         }
         // 准备打印时得到颜色组2
@@ -1247,11 +1250,14 @@ namespace LabelPrinting
                 secondLineColorIndex2++;
 
             // 计算字宽
-            Graphics g = Graphics.FromHwnd(new System.Windows.Forms.Panel().Handle);
-            g.PageUnit = GraphicsUnit.Millimeter;
-            string sampleSeperateString = "";
-            sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength2, '8');
-            groupNumberWidth2 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont2).Width;
+            using (System.Windows.Forms.Panel panel = new System.Windows.Forms.Panel())
+            using (Graphics g = Graphics.FromHwnd(panel.Handle))
+            {
+                g.PageUnit = GraphicsUnit.Millimeter;
+                string sampleSeperateString = "";
+                sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength2, '8');
+                groupNumberWidth2 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont2).Width;
+            }
             blackCharWidth2 = 0;
         }
 

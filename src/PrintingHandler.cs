@@ -84,14 +84,18 @@ namespace LabelPrinting
                 if (ApplicationInfo.AppSettings.ShowPrintDialog)
                 {
                     //创建打印对话框
-                    PrintDialog pDialog = new PrintDialog();
-                    DialogResult dr = pDialog.ShowDialog();
-                    //选择了打印
-                    if (dr == DialogResult.OK)
+                    using (PrintDialog pDialog = new PrintDialog())
                     {
-                        ps = pDialog.PrinterSettings;
-                        _printCopies = ps.Copies;
-                        ps.Copies = 1;
+                        DialogResult dr = pDialog.ShowDialog();
+                        //选择了打印
+                        if (dr == DialogResult.OK)
+                        {
+                            ps = pDialog.PrinterSettings;
+                            _printCopies = ps.Copies;
+                            ps.Copies = 1;
+                        }
+                        //取消了打印
+                        else return;
                     }
                 }
                 pd.PrinterSettings = ps;
@@ -235,21 +239,24 @@ namespace LabelPrinting
         private void DrawPageNo(Graphics g, int pageNo)
         {
             string str = (_data.BeforePageCount + pageNo + 1).ToString();
-            Font f = new Font("Arial", 8);
-            float textWidth = MillimeterText.MeasureString(g, str, f).Width;
-            float posX = (_settings.PageWidth - textWidth) / 2;
-            float posY = ApplicationInfo.AppSettings.PageNoPos;
-            MillimeterText.DrawString(g, str, f, Brushes.Black, new PointF(posX, posY));
+            using (Font f = new Font("Arial", 8))
+            {
+                float textWidth = MillimeterText.MeasureString(g, str, f).Width;
+                float posX = (_settings.PageWidth - textWidth) / 2;
+                float posY = ApplicationInfo.AppSettings.PageNoPos;
+                MillimeterText.DrawString(g, str, f, Brushes.Black, new PointF(posX, posY));
+            }
         }
 
         private void DrawPageFlag(Graphics g)
         {
-            Font f = new Font("Arial", 8);
-
-            string str = ApplicationInfo.AppSettings.Flag;
-            float posX = ApplicationInfo.AppSettings.FlagPosX;
-            float posY = ApplicationInfo.AppSettings.FlagPosY;
-            MillimeterText.DrawString(g, str, f, Brushes.Black, new PointF(posX, posY));
+            using (Font f = new Font("Arial", 8))
+            {
+                string str = ApplicationInfo.AppSettings.Flag;
+                float posX = ApplicationInfo.AppSettings.FlagPosX;
+                float posY = ApplicationInfo.AppSettings.FlagPosY;
+                MillimeterText.DrawString(g, str, f, Brushes.Black, new PointF(posX, posY));
+            }
         }
 
         private void DrawTestFlagString(Graphics g) 
@@ -274,12 +281,14 @@ namespace LabelPrinting
         private void DrawDemoString(Graphics g) 
         {
             string str = "软件未注册";
-            Font f = new Font("Aria", 30, FontStyle.Bold);
-            float textWidth = MillimeterText.MeasureString(g, str, f).Width;
-            float textHeight = MillimeterText.MeasureString(g, str, f).Height;
-            float posX = (_settings.PageWidth - textWidth) / 2;
-            float posY = (_settings.PageHeight - textHeight) / 2;
-            MillimeterText.DrawString(g, str, f, Brushes.Red, new PointF(posX, posY));
+            using (Font f = new Font("Aria", 30, FontStyle.Bold))
+            {
+                float textWidth = MillimeterText.MeasureString(g, str, f).Width;
+                float textHeight = MillimeterText.MeasureString(g, str, f).Height;
+                float posX = (_settings.PageWidth - textWidth) / 2;
+                float posY = (_settings.PageHeight - textHeight) / 2;
+                MillimeterText.DrawString(g, str, f, Brushes.Red, new PointF(posX, posY));
+            }
         }
 
     }

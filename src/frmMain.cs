@@ -40,8 +40,9 @@ namespace LabelPrinting
                         ApplicationInfo.AppSettings = (ApplicationSettings)bf.Deserialize(fs);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("参数设置文件读取错误，提示文本：\n" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
                 }
             }

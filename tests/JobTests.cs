@@ -67,6 +67,21 @@ namespace LabelPrinting.Tests
             PrintingSettings settings = TestData.Settings(PrintType.SingleCode, TestData.CodeFile("single", 45, TestData.Code));
             settings.PrintCountByTime = 1;
             ApplicationInfo.SaveObject("singlecode_settings.dat", settings);
+            //打印对话框里按取消：不打印，也不记上页尾码
+            ApplicationInfo.AppSettings.ShowPrintDialog = true;
+            using (frmSingleCodePrint form = new frmSingleCodePrint())
+            using (Timer cancel = new Timer())
+            {
+                cancel.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open.Modal) { open.DialogResult = DialogResult.Cancel; break; }
+                };
+                cancel.Start();
+                form.btnPrint_Click(null, EventArgs.Empty);
+            }
+            Assert.Equal("", ((PrintingSettings)ApplicationInfo.LoadObject("singlecode_settings.dat")).LastCodeString);
+            ApplicationInfo.AppSettings.ShowPrintDialog = false;
             using (frmSingleCodePrint form = new frmSingleCodePrint())
             {
                 form.btnPrint_Click(null, EventArgs.Empty);
@@ -103,6 +118,12 @@ namespace LabelPrinting.Tests
             Assert.Equal(5 + 3, second.PosPoint.X);
             Assert.Equal(5 + 18, second.PosPoint.Y);
             Assert.Same(settings.PrintFont2, second.PrintFont);
+
+            //两行时第二编码短于 CodeLenth2 也照样分行
+            settings.PrintCodeMode2 = PrintCodeMode.TwoLine;
+            data = new PrintGenerator(settings).Generate();
+            Assert.Equal("S0000 00000", data.PrintPages[1].PrintNumbers3[0].NumberString);
+            Assert.Equal("00002 1", data.PrintPages[1].PrintNumbers4[0].NumberString);
         }
 
         [Fact]
