@@ -362,7 +362,6 @@ namespace LabelPrinting
 
                 PrintNumber printNumber;
                 List<PrintNumber> tempDecomPrintNumberList;
-                PrintNumber tempDecomPrintNumber;
 
                 PrintNumber[] lines;
 
@@ -381,9 +380,8 @@ namespace LabelPrinting
                             tempDecomPrintNumberList = DecomposePrintNumber1(printNumber,false);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers1.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers1.Add(item);
+                                TryAdjustPosVertCode1(item, rowIndex);
                             }
                         }
                         else
@@ -402,17 +400,15 @@ namespace LabelPrinting
                             tempDecomPrintNumberList = DecomposePrintNumber1(lines[0], false);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers1.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers1.Add(item);
+                                TryAdjustPosVertCode1(item, rowIndex);
                             }
 
                             tempDecomPrintNumberList = DecomposePrintNumber1(lines[1], true);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers2.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers2.Add(item);
+                                TryAdjustPosVertCode1(item, rowIndex);
                             }
                         }
                         else
@@ -438,9 +434,8 @@ namespace LabelPrinting
                             tempDecomPrintNumberList = DecomposePrintNumber1(printNumber, false);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers1.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers1.Add(item);
+                                TryAdjustPosVertCode1(item, rowIndex);
                             }
                         }
                         else
@@ -458,18 +453,16 @@ namespace LabelPrinting
                             tempDecomPrintNumberList = DecomposePrintNumber1(lines[0], false);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers1.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers1.Add(item);
+                                TryAdjustPosVertCode1(item, rowIndex);
                             }
 
 
                             tempDecomPrintNumberList = DecomposePrintNumber1(lines[1], true);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers2.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers2.Add(item);
+                                TryAdjustPosVertCode1(item, rowIndex);
                             }
                         }
                         else
@@ -491,9 +484,8 @@ namespace LabelPrinting
                             tempDecomPrintNumberList = DecomposePrintNumber2(printNumber, false);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers3.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode2(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers3.Add(item);
+                                TryAdjustPosVertCode2(item, rowIndex);
                             }
                         }
                         else
@@ -511,17 +503,15 @@ namespace LabelPrinting
                             tempDecomPrintNumberList = DecomposePrintNumber2(lines[0], false);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers3.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode2(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers3.Add(item);
+                                TryAdjustPosVertCode2(item, rowIndex);
                             }
 
                             tempDecomPrintNumberList = DecomposePrintNumber2(lines[1], true);
                             foreach (PrintNumber item in tempDecomPrintNumberList)
                             {
-                                tempDecomPrintNumber = item;
-                                page.PrintNumbers4.Add(tempDecomPrintNumber);
-                                TryAdjustPosVertCode2(tempDecomPrintNumber, rowIndex);
+                                page.PrintNumbers4.Add(item);
+                                TryAdjustPosVertCode2(item, rowIndex);
                             }
                         }
                         else
@@ -547,9 +537,8 @@ namespace LabelPrinting
                                 tempDecomPrintNumberList = DecomposePrintNumber1(printNumber, false);
                                 foreach (PrintNumber item in tempDecomPrintNumberList)
                                 {
-                                    tempDecomPrintNumber = item;
-                                    page.PrintNumbers1.Add(tempDecomPrintNumber);
-                                    TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                    page.PrintNumbers1.Add(item);
+                                    TryAdjustPosVertCode1(item, rowIndex);
                                 }
                             }
                             else
@@ -567,18 +556,16 @@ namespace LabelPrinting
                                 tempDecomPrintNumberList = DecomposePrintNumber1(lines[0], false);
                                 foreach (PrintNumber item in tempDecomPrintNumberList)
                                 {
-                                    tempDecomPrintNumber = item;
-                                    page.PrintNumbers1.Add(tempDecomPrintNumber);
-                                    TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                    page.PrintNumbers1.Add(item);
+                                    TryAdjustPosVertCode1(item, rowIndex);
                                 }
 
 
                                 tempDecomPrintNumberList = DecomposePrintNumber1(lines[1], true);
                                 foreach (PrintNumber item in tempDecomPrintNumberList)
                                 {
-                                    tempDecomPrintNumber = item;
-                                    page.PrintNumbers2.Add(tempDecomPrintNumber);
-                                    TryAdjustPosVertCode1(tempDecomPrintNumber, rowIndex);
+                                    page.PrintNumbers2.Add(item);
+                                    TryAdjustPosVertCode1(item, rowIndex);
                                 }
 
                             }
@@ -601,10 +588,10 @@ namespace LabelPrinting
                             {
                                 printNumber = CreateOneLinePrintNumber2(rowIndex, colIndex, codeString);
                                 tempDecomPrintNumberList = DecomposePrintNumber2(printNumber, false);
-                                foreach (PrintNumber tempDecomPrintNumber2 in tempDecomPrintNumberList)
+                                foreach (PrintNumber item in tempDecomPrintNumberList)
                                 {
-                                    page.PrintNumbers3.Add(tempDecomPrintNumber2);
-                                    TryAdjustPosVertCode2(tempDecomPrintNumber2, rowIndex);
+                                    page.PrintNumbers3.Add(item);
+                                    TryAdjustPosVertCode2(item, rowIndex);
                                 }
                             }
                             else
@@ -620,17 +607,17 @@ namespace LabelPrinting
                             {
                                 lines = CreateTwoLinePrintNumber2(rowIndex, colIndex, codeString);
                                 tempDecomPrintNumberList = DecomposePrintNumber2(lines[0], false);
-                                foreach (PrintNumber tempDecomPrintNumber3 in tempDecomPrintNumberList)
+                                foreach (PrintNumber item in tempDecomPrintNumberList)
                                 {
-                                    page.PrintNumbers3.Add(tempDecomPrintNumber3);
-                                    TryAdjustPosVertCode2(tempDecomPrintNumber3, rowIndex);
+                                    page.PrintNumbers3.Add(item);
+                                    TryAdjustPosVertCode2(item, rowIndex);
                                 }
 
                                 tempDecomPrintNumberList = DecomposePrintNumber2(lines[1], true);
-                                foreach (PrintNumber tempDecomPrintNumber4 in tempDecomPrintNumberList)
+                                foreach (PrintNumber item in tempDecomPrintNumberList)
                                 {
-                                    page.PrintNumbers4.Add(tempDecomPrintNumber4);
-                                    TryAdjustPosVertCode2(tempDecomPrintNumber4, rowIndex);
+                                    page.PrintNumbers4.Add(item);
+                                    TryAdjustPosVertCode2(item, rowIndex);
                                 }
                             }
                             else
