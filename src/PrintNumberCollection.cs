@@ -22,7 +22,7 @@ namespace LabelPrinting
             //set
             set
             {
-                this.List[index] = (Object)value;
+                this.List[index] = value;
             }
         }
 
@@ -30,13 +30,13 @@ namespace LabelPrinting
         public void Add(PrintNumber item)
         {
             // CollectionBase rejects null here with ArgumentNullException.
-            this.List.Add((Object)item);
+            this.List.Add(item);
         }
 
         //插入方法
         public void Insert(int index, PrintNumber value)
         {
-            this.List.Insert(index, (Object)value);
+            this.List.Insert(index, value);
         }
     }
 }
