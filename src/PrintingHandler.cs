@@ -109,7 +109,7 @@ namespace LabelPrinting
 
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
         {
-            //使用原点坐标正好为非印painAreae
+            //使原点坐标正好为纸张左上角(非打印区域)
             PrinterBounds bound = new PrinterBounds(ev);
             float offsetX = bound.HardMarginLeft * 25.4f / ev.Graphics.DpiX;
             float offsetY = bound.HardMarginTop * 25.4f / ev.Graphics.DpiY;
