@@ -39,12 +39,12 @@ namespace LabelPrinting
         private List<Brush> groupColorBrushes1;
         private int secondLineColorIndex1;
         private float groupNumberWidth1;
-        private float blackCharWidth1;
+        private float blankCharWidth1;
 
         private List<Brush> groupColorBrushes2;
         private int secondLineColorIndex2;
         private float groupNumberWidth2;
-        private float blackCharWidth2;
+        private float blankCharWidth2;
 
         #endregion
 
@@ -1218,7 +1218,7 @@ namespace LabelPrinting
                 sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength, '8');
                 groupNumberWidth1 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont).Width;
             }
-            blackCharWidth1 = 0;
+            blankCharWidth1 = 0;
         }
         // 准备打印时得到颜色组2
         private void PrepareDecomposePrintNumberVars2()
@@ -1245,7 +1245,7 @@ namespace LabelPrinting
                 sampleSeperateString = sampleSeperateString.PadLeft(_settings.SeparatLength2, '8');
                 groupNumberWidth2 = MillimeterText.MeasureString(g, sampleSeperateString, _settings.PrintFont2).Width;
             }
-            blackCharWidth2 = 0;
+            blankCharWidth2 = 0;
         }
 
         // 分解打印数字
@@ -1265,7 +1265,7 @@ namespace LabelPrinting
                 // Group i starts i group widths to the right; e.g. a width of 6.2 mm puts group 2
                 // at X + 12.4.
                 decomPrintNumber.PosPoint.X = printNumber.PosPoint.X + i * 
-                    (groupNumberWidth1 + blackCharWidth1);
+                    (groupNumberWidth1 + blankCharWidth1);
 
                 decomPrintNumber.PrintAngle=printNumber.PrintAngle;
                 decomPrintNumber.PrintFont=printNumber.PrintFont;
@@ -1296,7 +1296,7 @@ namespace LabelPrinting
                 PrintNumber decomPrintNumber = new PrintNumber();
                 decomPrintNumber.PosPoint = printNumber.PosPoint;
                 decomPrintNumber.PosPoint.X = printNumber.PosPoint.X + i *
-                    (groupNumberWidth2 + blackCharWidth2);
+                    (groupNumberWidth2 + blankCharWidth2);
 
                 decomPrintNumber.PrintAngle = printNumber.PrintAngle;
                 decomPrintNumber.PrintFont = printNumber.PrintFont;
